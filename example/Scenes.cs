@@ -1,5 +1,7 @@
 // The scenes' builders: each makes the GameObjects that its scene holds, adds the scripts, sets the
 // fields that they read and places each object where the scripts' own moves imply.
+using System;
+using System.IO;
 using UnityEngine;
 
 public static class Scenes {
@@ -116,12 +118,158 @@ public static class Scenes {
 		buttons[2].gameObject.AddComponent<OpenURL>();
 	}
 
+	static TextAsset List (string file) => new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, file)));
+
+	static AudioSource Sound (string name) => new GameObject(name).AddComponent<AudioSource>();
+
 	public static void Words () {
+		GUITexture fadeOut = Texture("FadeOut", 0.5f, 0.5f);
+		var spiel = new GameObject("Spiel");
+		CSVReader reader = spiel.AddComponent<CSVReader>();
+		reader.EasyFile = List("Easy.csv");
+		reader.MediumFile = List("Medium.csv");
+		reader.HardFile = List("Hard.csv");
+		ReadDemo readDemo = reader.readDemo = spiel.AddComponent<ReadDemo>();
+		spiel.AddComponent<CheckEqualWords>().readDemo = readDemo;
+		Words words = spiel.AddComponent<Words>();
+		words.word = new string[5];
+		words.readDemo = readDemo;
+
+		GUIText uhr = Text("Uhr", 0.5f, 0.95f);
+		GUIText score = Text("Punkte", 0.9f, 0.95f);
+		GUITexture duden = Texture("Duden", 0.1f, 0.95f);
+		GameObject schleier = Place("Schleier", 0.5f, 0.85f);
+		schleier.AddComponent<SpriteRenderer>();
+		SchleierSwitch schleierSwitch = schleier.AddComponent<SchleierSwitch>();
+		schleierSwitch.ZeitPuffer = 0.5f;
+		Texts texts = spiel.AddComponent<Texts>();
+		texts.Word = new[] {
+			Text("Wort", 0.5f, 0.8f), Text("Verboten1", 0.5f, 0.7f), Text("Verboten2", 0.5f, 0.65f),
+			Text("Verboten3", 0.5f, 0.6f), Text("Verboten4", 0.5f, 0.55f)
+		};
+		texts.words = words;
+		texts.schleierSwitch = schleierSwitch;
+		texts.timeBuffer = 0.5f;
+		duden.gameObject.AddComponent<OpenURL>().words = words;
+
+		GameController gameController = spiel.AddComponent<GameController>();
+		ClockTimer clockTimer = uhr.gameObject.AddComponent<ClockTimer>();
+		clockTimer.timer = uhr;
+		clockTimer.startTime = 1.3f;
+		clockTimer.loseTime = 5;
+		clockTimer.nextClickPuffer = 1;
+		clockTimer.gameController = gameController;
+		ButtonRotate rotate = schleier.AddComponent<ButtonRotate>();
+		rotate.texts = texts;
+		rotate.clockTimer = clockTimer;
+		rotate.rotationTime = 0.5f;
+
+		ClockAudio clockAudio = Sound("Ticken").gameObject.AddComponent<ClockAudio>();
+		clockAudio.clockTimer = clockTimer;
+		FastClockSound fastClock = Sound("Schnellticken").gameObject.AddComponent<FastClockSound>();
+		fastClock.clockTimer = clockTimer;
+		fastClock.clockAudio = clockAudio;
+		HornAudio horn = Sound("Hupe").gameObject.AddComponent<HornAudio>();
+		horn.clockTimer = clockTimer;
+		horn.fastClockSound = fastClock;
+
+		GUIText nächsteKarte = Text("NächsteKarte", 0.5f, 0.45f);
+		nächsteKarte.gameObject.AddComponent<NächsteKarteText>().Schrift = nächsteKarte;
+		GUIText zeitverlust = Text("Zeitverlust", 0.5f, -0.1f, "-5 Sekunden");
+		DifficultyButtons difficulty = spiel.AddComponent<DifficultyButtons>();
+		difficulty.hidePosition = new Vector3(0.5f, -0.5f, 0);
+		difficulty.easyPositionR = new Vector3(0.75f, 0.35f, 0);
+		difficulty.mediumPositionR = new Vector3(0.75f, 0.27f, 0);
+		difficulty.hardPositionR = new Vector3(0.75f, 0.19f, 0);
+		difficulty.easyPositionL = new Vector3(0.25f, 0.35f, 0);
+		difficulty.mediumPositionL = new Vector3(0.25f, 0.27f, 0);
+		difficulty.hardPositionL = new Vector3(0.25f, 0.19f, 0);
+		GUITexture richtig = Texture("Richtig", 0.8f, 0.08f);
+		RightButton rightButton = richtig.gameObject.AddComponent<RightButton>();
+		rightButton.difficultyButtons = difficulty;
+		NextButton next = Texture("X", 0.2f, 0.08f).gameObject.AddComponent<NextButton>();
+		next.clockTimer = clockTimer;
+		next.difficultyButtons = difficulty;
+		next.rightButton = rightButton;
+
+		difficulty.Easy = gameController.Easy = Texture("Einfach", 0.5f, -0.5f);
+		EasyNextWord easy = difficulty.Easy.gameObject.AddComponent<EasyNextWord>();
+		easy.texts = texts;
+		easy.rightButton = rightButton;
+		easy.clockTimer = clockTimer;
+		easy.difficultyButtons = difficulty;
+		easy.gameController = gameController;
+		easy.Zeitverlust = zeitverlust;
+		difficulty.Medium = gameController.Medium = Texture("Mittel", 0.5f, -0.5f);
+		MediumNextWord medium = difficulty.Medium.gameObject.AddComponent<MediumNextWord>();
+		medium.texts = texts;
+		medium.rightButton = rightButton;
+		medium.clockTimer = clockTimer;
+		medium.difficultyButtons = difficulty;
+		medium.gameController = gameController;
+		medium.Zeitverlust = zeitverlust;
+		difficulty.Hard = gameController.Hard = Texture("Schwer", 0.5f, -0.5f);
+		HardNextWord hard = difficulty.Hard.gameObject.AddComponent<HardNextWord>();
+		hard.texts = texts;
+		hard.rightButton = rightButton;
+		hard.clockTimer = clockTimer;
+		hard.difficultyButtons = difficulty;
+		hard.gameController = gameController;
+		hard.Zeitverlust = zeitverlust;
+
+		// The end overlays: GameController parks them at x 5 and moves the one it shows to the origin.
+		Transform team = (gameController.TeamEndOverlay = Place("TeamEndOverlay", 0, 0)).transform;
+		gameController.EndScore1 = Text("EndScore1", 0.5f, 0.6f, "", team);
+		gameController.EndScoreText1 = Text("EndScoreText1", 0.5f, 0.5f, "", team);
+		Texture("Menü", 0.3f, 0.2f, team).gameObject.AddComponent<WordsEndeMenu>();
+		WordsEndeWeiter weiter = Texture("Weiter", 0.7f, 0.2f, team).gameObject.AddComponent<WordsEndeWeiter>();
+		weiter.gameController = gameController;
+		weiter.levelLoadPuffer = 1.5f;
+		Transform schnell = (gameController.SchnellSpielEndOverlay = Place("SchnellSpielEndOverlay", 0, 0)).transform;
+		gameController.EndScore2 = Text("EndScore2", 0.5f, 0.6f, "", schnell);
+		gameController.EndScoreText2 = Text("EndScoreText2", 0.5f, 0.5f, "", schnell);
+		Texture("Menü", 0.3f, 0.2f, schnell).gameObject.AddComponent<WordsEndeMenu>();
+		Texture("Nochmal", 0.7f, 0.2f, schnell).gameObject.AddComponent<WordsEndeNochmal>();
+
+		gameController.FadeOut = fadeOut;
+		gameController.difficultyButtons = difficulty;
+		gameController.clockTimer = clockTimer;
+		gameController.Score = score;
+		gameController.words = words;
+		gameController.texts = texts;
 	}
 
 	public static void Teams () {
+		GUITexture fadeOut = Texture("FadeOut", 0.5f, 0.5f);
+		var holder = new GameObject("Teams");
+		TeamText teamText = holder.AddComponent<TeamText>();
+		Teams teams = holder.AddComponent<Teams>();
+		teamText.teams = teams;
+		teamText.Runde = Text("Runde", 0.5f, 0.95f);
+		teamText.teamText = Text("Team", 0.5f, 0.88f);
+		// Each team's score is a child of its texture, so it follows the team to its slot.
+		GUIText Score (GUITexture team) => Text("p" + team.gameObject.name, 2.3f, 0.5f, "", team.transform);
+		teamText.pBlau = Score(teams.Blau = Texture("Blau", 2, 0.5f));
+		teamText.pGrün = Score(teams.Grün = Texture("Grün", 2, 0.5f));
+		teamText.pRot = Score(teams.Rot = Texture("Rot", 2, 0.5f));
+		teamText.pGelb = Score(teams.Gelb = Texture("Gelb", 2, 0.5f));
+		teams.teamText = teamText;
+		teams.xpos = 0.4f;
+		teams.fadeOutDelay = 0.2f;
+		teams.nextTeamDelay = 1;
+		teams.FadeOut = fadeOut;
+		teams.NextTeam = Texture("Bereit", 1.5f, 0.05f);
+		BereitButton bereit = teams.NextTeam.gameObject.AddComponent<BereitButton>();
+		bereit.teams = teams;
+		bereit.zeitPuffer = 1.5f;
 	}
 
 	public static void Vorschlag () {
+		Test test = new GameObject("Test").AddComponent<Test>();
+		GUIText field = Text("Vorschlag", 0.5f, 0.5f, "Dein Wortvorschlag");
+		Host.endEdit = text => {
+			field.text = text;
+			test.StartSending(text);
+		};
 	}
 }
