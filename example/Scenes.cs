@@ -192,30 +192,21 @@ public static class Scenes {
 		next.difficultyButtons = difficulty;
 		next.rightButton = rightButton;
 
+		// The three difficulty buttons' scripts are alike but share no type.
+		void Pick (dynamic pick) {
+			pick.texts = texts;
+			pick.rightButton = rightButton;
+			pick.clockTimer = clockTimer;
+			pick.difficultyButtons = difficulty;
+			pick.gameController = gameController;
+			pick.Zeitverlust = zeitverlust;
+		}
 		difficulty.Easy = gameController.Easy = Texture("Einfach", 0.5f, -0.5f);
-		EasyNextWord easy = difficulty.Easy.gameObject.AddComponent<EasyNextWord>();
-		easy.texts = texts;
-		easy.rightButton = rightButton;
-		easy.clockTimer = clockTimer;
-		easy.difficultyButtons = difficulty;
-		easy.gameController = gameController;
-		easy.Zeitverlust = zeitverlust;
+		Pick(difficulty.Easy.gameObject.AddComponent<EasyNextWord>());
 		difficulty.Medium = gameController.Medium = Texture("Mittel", 0.5f, -0.5f);
-		MediumNextWord medium = difficulty.Medium.gameObject.AddComponent<MediumNextWord>();
-		medium.texts = texts;
-		medium.rightButton = rightButton;
-		medium.clockTimer = clockTimer;
-		medium.difficultyButtons = difficulty;
-		medium.gameController = gameController;
-		medium.Zeitverlust = zeitverlust;
+		Pick(difficulty.Medium.gameObject.AddComponent<MediumNextWord>());
 		difficulty.Hard = gameController.Hard = Texture("Schwer", 0.5f, -0.5f);
-		HardNextWord hard = difficulty.Hard.gameObject.AddComponent<HardNextWord>();
-		hard.texts = texts;
-		hard.rightButton = rightButton;
-		hard.clockTimer = clockTimer;
-		hard.difficultyButtons = difficulty;
-		hard.gameController = gameController;
-		hard.Zeitverlust = zeitverlust;
+		Pick(difficulty.Hard.gameObject.AddComponent<HardNextWord>());
 
 		// The end overlays: GameController parks them at x 5 and moves the one it shows to the origin.
 		Transform team = (gameController.TeamEndOverlay = Place("TeamEndOverlay", 0, 0)).transform;

@@ -9,7 +9,7 @@ public class TeamsTests {
 	static string Teams => string.Join(" ", Regex.Matches(Play.Screen, @"^\[(Grün|Rot|Gelb|Blau)\]\n(\d+)$", RegexOptions.Multiline).Select(m => m.Groups[1] + " " + m.Groups[2]));
 
 	static string Turn (int points) {
-		string printed = Play.Do("click Bereit", "wait 2", "wait 2", "click X", "wait 1", "click Einfach", "wait 1.5");
+		string printed = Play.Do("click Bereit", "wait 4", "click X", "wait 1", "click Einfach", "wait 1.5");
 		for (int i = 0; i < points; i++)
 			printed += Play.Do("click Richtig", "wait 1", "click Einfach", "wait 1.5");
 		return printed + Play.Do("wait 60", "click Weiter", "wait 4");
@@ -46,7 +46,7 @@ public class TeamsTests {
 		Assert.Contains("Interstitial ad", Turn(2));
 		Assert.Contains("Runde: 2\nTeam Grün\n", Play.Screen);
 		Assert.Equal("Rot 2 Grün 1", Teams);
-		Play.Do("click Bereit", "wait 2", "wait 62");
+		Play.Do("click Bereit", "wait 64");
 		Assert.Equal("Interstitial ad\n", Play.Do("click Menü"));
 		Assert.Equal("Menu", Engine.SceneName);
 	}
