@@ -166,10 +166,7 @@ namespace UnityEngine {
 		}
 
 		public static void Frame () {
-			foreach (var component in AllComponents().Where(c => !c.started)) {
-				component.started = true;
-				Call(component, "Start");
-			}
+			StartNew();
 			foreach (var component in AllComponents())
 				Call(component, "FixedUpdate");
 			foreach (var component in AllComponents())
@@ -194,7 +191,12 @@ namespace UnityEngine {
 			frames = 0;
 			level = index;
 			scenes[index].build();
-			foreach (var component in AllComponents()) {
+			StartNew();
+		}
+
+		/// <summary>Start, once, for each component that has not had its first frame.</summary>
+		static void StartNew () {
+			foreach (var component in AllComponents().Where(c => !c.started)) {
 				component.started = true;
 				Call(component, "Start");
 			}
