@@ -44,20 +44,20 @@ public class AnleitungMenu : MonoBehaviour {
 			anleitungTimeBuffer = Time.timeSinceLevelLoad + delayTimer * 2;
 			// The bottom buttons drop off screen while menu items leave left and the guide enters
 			// at centre (x 0.5).
-			iTween.MoveTo(SonstigerButton1.gameObject, iTween.Hash("y", -1f, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(SonstigerButton2.gameObject, iTween.Hash("y", -1f, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(SonstigerButton3.gameObject, iTween.Hash("y", -1f, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(SonstigerButton4.gameObject, iTween.Hash("y", -1f, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(SonstigerButton5.gameObject, iTween.Hash("y", -1f, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Menu.gameObject, iTween.Hash("x", -2, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Sek.gameObject, iTween.Hash("x", -2, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Team.gameObject, iTween.Hash("x", -2, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Anleitung.gameObject, iTween.Hash("x", -2, "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Karte1.gameObject, iTween.Hash("x", -2,  "easyType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(SonstigerButton1.gameObject, iTween.Hash("y", -1f, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(SonstigerButton2.gameObject, iTween.Hash("y", -1f, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(SonstigerButton3.gameObject, iTween.Hash("y", -1f, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(SonstigerButton4.gameObject, iTween.Hash("y", -1f, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(SonstigerButton5.gameObject, iTween.Hash("y", -1f, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Menu.gameObject, iTween.Hash("x", -2, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Sek.gameObject, iTween.Hash("x", -2, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Team.gameObject, iTween.Hash("x", -2, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Anleitung.gameObject, iTween.Hash("x", -2, "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Karte1.gameObject, iTween.Hash("x", -2,  "easeType", "easeInOutExpo", "delay", delayTimer));
 
-			iTween.MoveTo(AnleitungOverlay.gameObject, iTween.Hash("x", .5,"easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Titel.gameObject, iTween.Hash("x", .5,  "easyType", "easeInOutExpo", "delay", delayTimer));
-			iTween.MoveTo(Hilfe.gameObject, iTween.Hash("x", .5,  "easyType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(AnleitungOverlay.gameObject, iTween.Hash("x", .5,"easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Titel.gameObject, iTween.Hash("x", .5,  "easeType", "easeInOutExpo", "delay", delayTimer));
+			iTween.MoveTo(Hilfe.gameObject, iTween.Hash("x", .5,  "easeType", "easeInOutExpo", "delay", delayTimer));
 		}
 		}
 	
@@ -75,22 +75,22 @@ public class AnleitungMenu : MonoBehaviour {
 				anleitungExitTimeBuffer = Time.timeSinceLevelLoad + 1f;
 
 
-				iTween.MoveTo(AnleitungOverlay.gameObject, iTween.Hash("x", 2,"easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Titel.gameObject, iTween.Hash("x", 2,  "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Hilfe.gameObject, iTween.Hash("x", 2,  "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Menu.gameObject, iTween.Hash("x", 0.5, "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Karte1.gameObject, iTween.Hash("x", 0.5, "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Sek.gameObject, iTween.Hash("x", 0.5, "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Team.gameObject, iTween.Hash("x", 0.5, "easyType", "easeInOutExpo", "delay", delayTimer));
-				iTween.MoveTo(Anleitung.gameObject, iTween.Hash("x", 0.5, "easyType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(AnleitungOverlay.gameObject, iTween.Hash("x", 2,"easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Titel.gameObject, iTween.Hash("x", 2,  "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Hilfe.gameObject, iTween.Hash("x", 2,  "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Menu.gameObject, iTween.Hash("x", 0.5, "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Karte1.gameObject, iTween.Hash("x", 0.5, "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Sek.gameObject, iTween.Hash("x", 0.5, "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Team.gameObject, iTween.Hash("x", 0.5, "easeType", "easeInOutExpo", "delay", delayTimer));
+				iTween.MoveTo(Anleitung.gameObject, iTween.Hash("x", 0.5, "easeType", "easeInOutExpo", "delay", delayTimer));
 
 				// The bottom buttons return half a second later than the rest, after the guide has
 				// begun leaving.
-				iTween.MoveTo(SonstigerButton1.gameObject, iTween.Hash("y", 0.16f,"easyType", "easeInOutExpo", "delay", delayTimer+0.5f));
-				iTween.MoveTo(SonstigerButton2.gameObject, iTween.Hash("y", 0.16f, "easyType", "easeInOutExpo", "delay", delayTimer+0.5f));
-				iTween.MoveTo(SonstigerButton3.gameObject, iTween.Hash("y", 0.16f, "easyType", "easeInOutExpo", "delay", delayTimer+0.5f));
-				iTween.MoveTo(SonstigerButton4.gameObject, iTween.Hash("y", 0.16f, "easyType", "easeInOutExpo", "delay", delayTimer+0.5f));
-				iTween.MoveTo(SonstigerButton5.gameObject, iTween.Hash("y", 0.16f, "easyType", "easeInOutExpo", "delay", delayTimer+0.5f));
+				iTween.MoveTo(SonstigerButton1.gameObject, iTween.Hash("y", 0.16f,"easeType", "easeInOutExpo", "delay", delayTimer+0.5f));
+				iTween.MoveTo(SonstigerButton2.gameObject, iTween.Hash("y", 0.16f, "easeType", "easeInOutExpo", "delay", delayTimer+0.5f));
+				iTween.MoveTo(SonstigerButton3.gameObject, iTween.Hash("y", 0.16f, "easeType", "easeInOutExpo", "delay", delayTimer+0.5f));
+				iTween.MoveTo(SonstigerButton4.gameObject, iTween.Hash("y", 0.16f, "easeType", "easeInOutExpo", "delay", delayTimer+0.5f));
+				iTween.MoveTo(SonstigerButton5.gameObject, iTween.Hash("y", 0.16f, "easeType", "easeInOutExpo", "delay", delayTimer+0.5f));
 
 			
 				}

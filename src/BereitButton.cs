@@ -26,8 +26,8 @@ public class BereitButton : MonoBehaviour {
 		if(isPressed==true ){
 			// Runs every frame after the press, so the MoveBy tweens are stacked each frame until
 			// the scene loads.
-			iTween.MoveBy(teams.NextTeam.gameObject, iTween. Hash("x", 1,"easyType", "easeInOutExpo", "delay", 0.2));
-			iTween.MoveBy(teams.FadeOut.gameObject, iTween.Hash("x", 1, "easyType", "easeInOutExpo", "delay", 0.2));
+			iTween.MoveBy(teams.NextTeam.gameObject, iTween. Hash("x", 1,"easeType", "easeInOutExpo", "delay", 0.2));
+			iTween.MoveBy(teams.FadeOut.gameObject, iTween.Hash("x", 1, "easeType", "easeInOutExpo", "delay", 0.2));
 			}
 			if(loadTimer < Time.timeSinceLevelLoad && isPressed == true){
 				Application.LoadLevel("Words");

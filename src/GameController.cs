@@ -33,7 +33,7 @@ public class GameController : MonoBehaviour {
 		Medium.gameObject.transform.position = difficultyButtons.hidePosition;
 		Hard.gameObject.transform.position = difficultyButtons.hidePosition;
 
-		iTween.MoveBy (FadeOut.gameObject, iTween.Hash ("x", 1, "easyType", "easeInOutExpo", "delay", .2));
+		iTween.MoveBy (FadeOut.gameObject, iTween.Hash ("x", 1, "easeType", "easeInOutExpo", "delay", .2));
 	}
 
 	public void AddPoints () {

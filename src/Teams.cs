@@ -39,9 +39,7 @@ public class Teams : MonoBehaviour {
 		if (PlayerPrefs.GetInt("TeamSpiel") == 2){	
 			FadeOut.gameObject.transform.position = new Vector3(-1.5f, 0.5f, 12);	
 		} else {		
-			// The iTween key is spelled "easyType", not "easetype", so iTween likely ignores it
-			// and uses its default ease.
-			iTween.MoveBy(FadeOut.gameObject, iTween.Hash("x", -1, "easyType", "easeInOutExpo", "delay", fadeOutDelay));				
+			iTween.MoveBy(FadeOut.gameObject, iTween.Hash("x", -1, "easeType", "easeInOutExpo", "delay", fadeOutDelay));				
 		}
 		// NeuesSpiel must run before BerechnePunkteStand so that a new game begins from zeroed
 		// stored totals before the round score is added.
@@ -53,7 +51,7 @@ public class Teams : MonoBehaviour {
 		// This fires only once per scene load: readyVisible stays true after the first slide, so
 		// NextTeam never moves by -1 twice.
 		if (Time.timeSinceLevelLoad >= nextTeamDelay && !readyVisible){
-			iTween.MoveBy(NextTeam.gameObject, iTween.Hash("x", -1, "easyType", "easeInOutExpo", "delay", 0.2));
+			iTween.MoveBy(NextTeam.gameObject, iTween.Hash("x", -1, "easeType", "easeInOutExpo", "delay", 0.2));
 			readyVisible = true;
 		}
 	}

@@ -18,7 +18,7 @@ public class WordsEndeWeiter : MonoBehaviour {
 		levelLoadTimer = Time.timeSinceLevelLoad + levelLoadPuffer;
 		DoLoadLevel = true;
 
-		iTween.MoveBy (gameController.FadeOut.gameObject, iTween.Hash ("x", -1, "easyType", "easeInOutExpo", "delay", .2));
+		iTween.MoveBy (gameController.FadeOut.gameObject, iTween.Hash ("x", -1, "easeType", "easeInOutExpo", "delay", .2));
 	}
 	
 	// Update is called once per frame

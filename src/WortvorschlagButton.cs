@@ -41,7 +41,7 @@ public class WortvorschlagButton : MonoBehaviour {
 		// centred at 0.5.
 		FadeOut.gameObject.transform.position = new Vector3(1.5f, 0.5f, FadeOut.gameObject.transform.position.z);
 
-		iTween.MoveBy(FadeOut.gameObject, iTween.Hash("x", -1, "easyType", "easeInOutExpo", "delay", 0.2));
+		iTween.MoveBy(FadeOut.gameObject, iTween.Hash("x", -1, "easeType", "easeInOutExpo", "delay", 0.2));
 		// FadePuffer sets how long the fade runs before the scene changes; it should cover the 0.2
 		// s tween delay plus the slide.
 		timeBuffer = Time.timeSinceLevelLoad + FadePuffer;
