@@ -66,7 +66,7 @@ public static class Scenes {
 
 		AnleitungMenu guide = anleitung.gameObject.AddComponent<AnleitungMenu>();
 		guide.menuslider1 = slider;
-		guide.delayTimer = 0.5f;
+		guide.delayTimer = 1f;
 		guide.Sek = schnell;
 		guide.Team = team;
 		guide.Anleitung = anleitung;

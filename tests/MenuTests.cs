@@ -31,6 +31,8 @@ public class MenuTests {
 	[Fact]
 	public void GuideTurnsItsPagesAndEscapeClosesIt () {
 		Play.Do("wait 2", "click Anleitung", "wait 1.5");
+		Assert.DoesNotContain("Weiter", Play.Screen);
+		Play.Do("wait 0.5");
 		Assert.Contains("Du hast 60 Sekunden Zeit!", Play.Screen);
 		Assert.Contains("1/2\nWeiter", Play.Screen);
 		Play.Do("click Weiter");
@@ -54,7 +56,7 @@ public class MenuTests {
 	[Fact]
 	public void EscapeQuitsTheBareMenuButNotWhenItClosesTheGuideOrTheTeamCard () {
 		Assert.DoesNotContain("Quit", Play.Do("key Escape"));
-		Assert.DoesNotContain("Quit", Play.Do("wait 2", "click Anleitung", "wait 1.5", "key Escape"));
+		Assert.DoesNotContain("Quit", Play.Do("wait 2", "click Anleitung", "wait 2", "key Escape"));
 		Assert.DoesNotContain("Quit", Play.Do("wait 2", "click Team", "wait 2", "key Escape"));
 		Assert.Equal("Quit\n", Play.Do("wait 2", "key Escape"));
 		Assert.True(Engine.quit);
