@@ -34,8 +34,8 @@ public class Texts : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		//The first NewText() called because of the 1.3s delay
-		if(Time.timeSinceLevelLoad > 1.3f && Time.timeSinceLevelLoad < 1.4f){
+		//The first NewText() called once because of the 1.3s delay; switchTimer stays 0 until a NewText()
+		if(Time.timeSinceLevelLoad > 1.3f && switchTimer == 0){
 			NewText(x);
 		}
 

@@ -30,9 +30,11 @@ public class WordsTests {
 		Assert.DoesNotContain("Equals", printed);
 		Assert.Equal("Words", Engine.SceneName);
 		Assert.Contains("1 : 00\n0\n", Play.Screen);
-		Play.Do("wait 2");
+		// The card is drawn once, 1.3 s in, and shows half a second later.
+		string lookedUp = Play.Do("wait 1.34", "click Duden", "wait 0.48");
 		int list = CardPoints - 1;
 		Assert.Contains(Card, Lists[list]);
+		Assert.Equal("OpenURL http://www.duden.de/suchen/dudenonline/" + Lines[Veil + 1] + "\n", lookedUp);
 		Assert.Contains("0 : 59\n", Play.Screen);
 	}
 
