@@ -6,6 +6,7 @@ public class BereitButton : MonoBehaviour {
 	float loadTimer;
 
 	bool isPressed;
+	bool isMoving;
 
 	public Teams teams;
 	void Start () {
@@ -23,11 +24,12 @@ public class BereitButton : MonoBehaviour {
 
 	}
 	void Update(){
-		if(isPressed==true ){
-			// Runs every frame after the press, so the MoveBy tweens are stacked each frame until
-			// the scene loads.
+		if(isPressed==true && isMoving==false){
+			// Runs in the first frame after the press, so each object is moved once before the
+			// scene loads.
 			iTween.MoveBy(teams.NextTeam.gameObject, iTween. Hash("x", 1,"easeType", "easeInOutExpo", "delay", 0.2));
 			iTween.MoveBy(teams.FadeOut.gameObject, iTween.Hash("x", 1, "easeType", "easeInOutExpo", "delay", 0.2));
+			isMoving = true;
 			}
 			if(loadTimer < Time.timeSinceLevelLoad && isPressed == true){
 				Application.LoadLevel("Words");

@@ -14,10 +14,11 @@ public class ButtonRotate : MonoBehaviour {
 	public ClockTimer clockTimer;
 	
 	void FixedUpdate () {
-		if (texts.switcher && clockTimer.ende == false){			
-			// RotateBy is given in whole turns, so y = 1 means 360°. It is started again on every
-			// FixedUpdate while the condition holds.
+		if (texts.switcher && clockTimer.ende == false && nextSwitchTime < Time.timeSinceLevelLoad){			
+			// RotateBy is given in whole turns, so y = 1 means 360°. The next turn starts when this
+			// one has ended, if the condition still holds.
 			iTween.RotateBy(gameObject, new Vector3(0.0f, 1.0f, 0.0f), rotationTime);			
+			nextSwitchTime = Time.timeSinceLevelLoad + rotationTime;
 		}
 	}
 }

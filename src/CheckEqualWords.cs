@@ -18,7 +18,7 @@ public class CheckEqualWords : MonoBehaviour {
 					if (word != null){							
 						// i < j reports each pair within one list once and skips comparing a word
 						// with itself.
-						if (word == readDemo.EasyWords[0, j] && i < j){						
+						if (word == readDemo.EasyWords[0, j] && i < j && word != string.Empty){						
 							print("EasyEqualsEasy " + i + " -> " + j + " = " + word);
 						}
 					}
@@ -26,8 +26,7 @@ public class CheckEqualWords : MonoBehaviour {
 		//EasyMedium		
 			for (int j = 1; j < readDemo.mediumLength; j++) {				
 					if (word != null){							
-						// Only this check skips empty words, so empty matches are still logged for
-						// the other list pairs.
+						// Empty words are skipped, so blank cells are not logged as duplicates.
 						if (word == readDemo.MediumWords[0, j] && word != string.Empty){						
 							print("EasyEqualsMedium " + i + " -> " + j + " = " + word);
 						}
@@ -36,7 +35,7 @@ public class CheckEqualWords : MonoBehaviour {
 		//EasyHard
 			for (int j = 1; j < readDemo.hardLength; j++) {				
 					if (word != null){							
-						if (word == readDemo.HardWords[0, j]){						
+						if (word == readDemo.HardWords[0, j] && word != string.Empty){						
 							print("EasyEqualsHard " + i + " -> " + j + " = " + word);
 						}
 					}
@@ -47,7 +46,7 @@ public class CheckEqualWords : MonoBehaviour {
 			word = readDemo.MediumWords[0, i];
 			for (int j = 1; j < readDemo.mediumLength; j++) {
 					if (word != null){
-						if (word == readDemo.MediumWords[0, j] && i < j){
+						if (word == readDemo.MediumWords[0, j] && i < j && word != string.Empty){
 							print("MediumEqualsMedium " + i + " -> " + j + " = " + word);
 						}
 					}
@@ -55,7 +54,7 @@ public class CheckEqualWords : MonoBehaviour {
 		//MediumHard
 			for (int j = 1; j < readDemo.hardLength; j++) {
 					if (word != null){
-						if (word == readDemo.HardWords[0, j]){
+						if (word == readDemo.HardWords[0, j] && word != string.Empty){
 							print("MediumEqualsHard " + i + " -> " + j + " = " + word);
 						}
 					}
@@ -66,7 +65,7 @@ public class CheckEqualWords : MonoBehaviour {
 			word = readDemo.HardWords[0, i];
 			for (int j = 1; j < readDemo.hardLength; j++) {
 					if (word != null){
-						if (word == readDemo.HardWords[0, j] && i < j){
+						if (word == readDemo.HardWords[0, j] && i < j && word != string.Empty){
 							print("HardEqualsHard " + i + " -> " + j + " = " + word);
 						}
 					}
