@@ -65,7 +65,7 @@ public static class Scenes {
 		slider.FadeOut = fadeOut;
 
 		AnleitungMenu guide = anleitung.gameObject.AddComponent<AnleitungMenu>();
-		guide.menuslider1 = slider;
+		guide.menuSlider = slider;
 		guide.delayTimer = 1f;
 		guide.Sek = schnell;
 		guide.Team = team;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class AnleitungMenu : MonoBehaviour {
 
 
-	public MenuSlider menuslider1;
+	public MenuSlider menuSlider;
 	public bool anleitungClicked;
 	public float anleitungTimeBuffer;
 	public float delayTimer;
@@ -35,7 +35,7 @@ public class AnleitungMenu : MonoBehaviour {
 	void OnMouseUpAsButton(){
 		// Ignored while a team menu is open, so the guide and the team cards never slide in
 		// together.
-		if(menuslider1.menuOptionClicked == false){
+		if(menuSlider.menuOptionClicked == false){
 	
 			anleitungClicked = true;
 			
