@@ -31,12 +31,12 @@ public class CSVReader : MonoBehaviour {
 		// The first pass only finds the widest row, so that the array can be allocated before it
 		// is filled.
 		for (int i=0;i<lines.Length;i++) {
-			string[] row = SplitEasyLine(lines[i]);
+			string[] row = SplitCSVLine(lines[i]);
 			width = Mathf.Max(width, row.Length);
 		}
 		string[,] outputGrid = new string[width + 1, lines.Length + 1];
 		for (int y = 0; y < lines.Length; y++) {
-			string[] row = SplitEasyLine(lines[y]);
+			string[] row = SplitCSVLine(lines[y]);
 			for (int x = 0; x < row.Length; x++) {
 				outputGrid[x,y] = row[x];
 			}
@@ -44,8 +44,8 @@ public class CSVReader : MonoBehaviour {
 		
 		return outputGrid;
 }
-	public static string[] SplitEasyLine (string easyline) {
+	public static string[] SplitCSVLine (string line) {
 		// Matches lines separated by commas but not those comma's inside double-quoted strings
-		return Regex.Matches(easyline, "(((?<x>(?=[,\\r\\n]+))|\"(?<x>([^\"]|\"\")+)\"|(?<x>[^,\\r\\n]+)),?)", RegexOptions.ExplicitCapture).Cast<Match>().Select(m=>m.Groups[1].Value).ToArray();
+		return Regex.Matches(line, "(((?<x>(?=[,\\r\\n]+))|\"(?<x>([^\"]|\"\")+)\"|(?<x>[^,\\r\\n]+)),?)", RegexOptions.ExplicitCapture).Cast<Match>().Select(m=>m.Groups[1].Value).ToArray();
 	}
 }
