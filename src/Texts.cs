@@ -9,11 +9,11 @@ public class Texts : MonoBehaviour {
 	private float switchTimer;
 	public float timeBuffer;
 	public bool switcher;
-	private int x;
+	private int firstDifficulty;
 
 	void Start () {
 		// The upper bound is exclusive, so the first card is easy, medium or hard at random.
-		x = Random.Range (0, 3);
+		firstDifficulty = Random.Range (0, 3);
 		for(int y = 0; y < 5; y++){
 			Word[y].text = string.Empty;
 		}
@@ -36,7 +36,7 @@ public class Texts : MonoBehaviour {
 	void Update () {
 		//The first NewText() called once because of the 1.3s delay; switchTimer stays 0 until a NewText()
 		if(Time.timeSinceLevelLoad > 1.3f && switchTimer == 0){
-			NewText(x);
+			NewText(firstDifficulty);
 		}
 
 		// Words appear timeBuffer seconds after NewText, leaving time for the colour change.
